@@ -1,0 +1,17 @@
+namespace WineFermentationPrediction
+{
+    public partial class Site1
+    {
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder head;
+
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.HyperLink lnkHome;
+
+        protected global::System.Web.UI.WebControls.Repeater menu;
+
+        protected global::System.Web.UI.WebControls.SiteMapDataSource SiteMapDataSource1;
+
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder ContentPlaceHolder1;
+    }
+}
