@@ -321,9 +321,6 @@ namespace WineFermentationPrediction
         {
             try
             {
-                // EPPlus requires the license context to be set before any ExcelPackage is
-                // created.
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
                 FileInfo existingFile = new FileInfo(Server.MapPath("~/") + Globals.FileName);
                 ExcelCellAddress startCell, endCell;
                 double[,] dataSet;
@@ -377,7 +374,6 @@ namespace WineFermentationPrediction
 
         private void GetChartData(string fileName)
         {
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             FileInfo existingFile = new FileInfo(Server.MapPath("~/") + fileName);
             ExcelCellAddress startCell, endCell;
             // One font instance is shared by the axis titles of both charts.
