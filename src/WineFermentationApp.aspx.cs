@@ -324,6 +324,8 @@ namespace WineFermentationPrediction
                 FileInfo existingFile = new FileInfo(Server.MapPath("~/") + Globals.FileName);
                 ExcelCellAddress startCell, endCell;
                 double[,] dataSet;
+                // Each read starts afresh, so only this workbook's data sets are trained and tested.
+                Globals.DataSets.Clear();
                 using (ExcelPackage package = new ExcelPackage(existingFile))
                 {
                     foreach (ExcelWorksheet worksheet in package.Workbook.Worksheets)
