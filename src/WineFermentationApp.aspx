@@ -136,8 +136,8 @@
             </p>
             <asp:Chart ID="Chart1" runat="server" Enabled="false">
                 <Series>
-                    <asp:Series Name="Predicted Alcohol Concentration" ChartArea="ChartArea1" />
-                    <asp:Series Name="Expected Alcohol Concentration" ChartArea="ChartArea1" />
+                    <asp:Series Name="Predicted Alcohol Concentration" />
+                    <asp:Series Name="Expected Alcohol Concentration" />
                 </Series>
                 <ChartAreas>
                     <asp:ChartArea Name="ChartArea1" />
@@ -149,8 +149,8 @@
             </p>
             <asp:Chart ID="Chart2" runat="server" Enabled="false">
                 <Series>
-                    <asp:Series Name="Predicted Substrate Concentration" ChartArea="ChartArea1" />
-                    <asp:Series Name="Expected Substrate Concentration" ChartArea="ChartArea1" />
+                    <asp:Series Name="Predicted Substrate Concentration" />
+                    <asp:Series Name="Expected Substrate Concentration" />
                 </Series>
                 <ChartAreas>
                     <asp:ChartArea Name="ChartArea1" />

@@ -2,7 +2,6 @@
 // Mono does not have. It holds only what the site uses and draws no picture: it renders each
 // series as a plain HTML table of its name, chart type and points.
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Web.UI;
@@ -31,8 +30,6 @@ namespace System.Web.UI.DataVisualization.Charting
 
     public class Legend : NamedElement
     {
-        public Legend() { }
-
         public Legend(string name) { Name = name; }
 
         public Docking Docking { get; set; }
@@ -42,8 +39,6 @@ namespace System.Web.UI.DataVisualization.Charting
 
     public class Axis
     {
-        public string Title { get; set; }
-
         public Font TitleFont { get; set; }
     }
 
@@ -68,23 +63,15 @@ namespace System.Web.UI.DataVisualization.Charting
 
     public class Series : NamedElement
     {
-        public string ChartArea { get; set; }
-
         public SeriesChartType ChartType { get; set; } = SeriesChartType.Line;
 
         public DataPointCollection Points { get; } = new DataPointCollection();
     }
 
-    [ParseChildren(true)]
-    [PersistChildren(false)]
     public class Chart : WebControl
     {
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public SeriesCollection Series { get; } = new SeriesCollection();
 
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ChartAreaCollection ChartAreas { get; } = new ChartAreaCollection();
 
         public Collection<Legend> Legends { get; } = new Collection<Legend>();
