@@ -22,16 +22,18 @@ namespace WineFermentationPrediction.Tests
             host = Process.Start(start);
             using (HttpClient client = new HttpClient())
             {
-                for (int attempt = 0; ; attempt++)
+                for (int attempt = 0; attempt < 300; attempt++)
                 {
                     try
                     {
                         if (client.GetAsync(BaseUrl + "WineFermentationApp.aspx").Result.IsSuccessStatusCode) return;
                     }
-                    catch (AggregateException) when (attempt < 300) { }
+                    catch (AggregateException) { }
                     Thread.Sleep(500);
                 }
             }
+            Dispose();
+            throw new TimeoutException("The site did not serve its page at " + BaseUrl);
         }
 
         public void Dispose()
