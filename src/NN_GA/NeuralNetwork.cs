@@ -43,10 +43,14 @@ namespace NN_GA
         {
             SplitDataSets(isTrainingSet, dataSets);
             List<double[]> population = Enumerable.Range(0, populationSize).Select(i => RandomWeights()).ToList();
+            // Training from given weights is deterministic, so each individual is evaluated once,
+            // even when elitist selection carries it into later generations.
+            Dictionary<double[], double> fitness = new Dictionary<double[], double>();
+            Func<double[], double> fitnessOf = w => fitness.TryGetValue(w, out double known) ? known : fitness[w] = Fitness(w, maxEpochsGa);
             for (int generation = 0; generation < maxGenerationsGa; generation++)
             {
                 // The fittest (lowest error) first.
-                population = population.OrderBy(w => Fitness(w, maxEpochsGa)).ToList();
+                population = population.OrderBy(fitnessOf).ToList();
                 List<double[]> next = isElitist ? population.Take(Math.Max(1, populationSize / 2)).ToList() : new List<double[]>();
                 while (next.Count < populationSize)
                 {
@@ -69,7 +73,7 @@ namespace NN_GA
                 }
                 population = next;
             }
-            weights = population.OrderBy(w => Fitness(w, maxEpochsGa)).First();
+            weights = population.OrderBy(fitnessOf).First();
         }
 
         public double Backpropagation()
