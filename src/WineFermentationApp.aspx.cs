@@ -363,6 +363,8 @@ namespace WineFermentationPrediction
         private void GetChartTypes()
         {
             DdlChartType.Enabled = DdlChartType2.Enabled = true;
+            // The lists keep their items across postbacks, so each run fills them afresh.
+            DdlChartType.Items.Clear(); DdlChartType2.Items.Clear();
             // The enum values are iterated as ints, so each item's Value is the numeric string.
             // Enum.Parse in ChangeChartType accepts that form.
             foreach (int chartType in Enum.GetValues(typeof(SeriesChartType)))
