@@ -235,7 +235,7 @@ namespace WineFermentationPrediction
                 }
                 catch (Exception ex)
                 {
-                    TxtBrowseN.Text = "Upload status: The file could not be uploaded. The following error occured: " + ex.Message; ;
+                    TxtBrowseN.Text = "Upload status: The file could not be uploaded. The following error occured: " + ex.Message;
                     Globals.IsDataSetLoaded = false;
                 }
             }
@@ -299,7 +299,7 @@ namespace WineFermentationPrediction
                 }
                 catch (Exception ex)
                 {
-                    TxtBrowseTT.Text = "Upload status: The file could not be uploaded. The following error occured: " + ex.Message; ;
+                    TxtBrowseTT.Text = "Upload status: The file could not be uploaded. The following error occured: " + ex.Message;
                     Globals.IsTrainAndTestSetLoaded = false;
                 }
             }
@@ -381,8 +381,8 @@ namespace WineFermentationPrediction
             FileInfo existingFile = new FileInfo(Server.MapPath("~/") + fileName);
             ExcelCellAddress startCell, endCell;
             // One font instance is shared by the axis titles of both charts.
-            Font fontLegend = new System.Drawing.Font("Times New Roman", (float)12, FontStyle.Regular);
-            Font fontAxisLabel = new System.Drawing.Font("Times New Roman", (float)12, FontStyle.Regular);
+            Font fontLegend = new Font("Times New Roman", 12, FontStyle.Regular);
+            Font fontAxisLabel = new Font("Times New Roman", 12, FontStyle.Regular);
             Chart1.ChartAreas["ChartArea1"].AxisX.TitleFont = fontAxisLabel;
             Chart1.ChartAreas["ChartArea1"].AxisY.TitleFont = fontAxisLabel;
             Chart2.ChartAreas["ChartArea1"].AxisX.TitleFont = fontAxisLabel;
