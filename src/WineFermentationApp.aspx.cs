@@ -14,11 +14,10 @@ namespace WineFermentationPrediction
         protected void HidLayerSizeChanged(object sender, EventArgs e)
         {
             RadioButton rb = (RadioButton)sender;
-            string strName = rb.ID;
             // The number comes from the control ID after its two-letter prefix, so "Cb6" gives 6.
             // Every radio button wired to this handler needs an ID of two letters followed by
             // digits, or Convert.ToInt32 throws.
-            int value = Convert.ToInt32(strName.Substring(2));
+            int value = Convert.ToInt32(rb.ID.Substring(2));
             if (rb.Checked)
             {
                 // Only the checked button writes N2. The button being unchecked in the same group
@@ -33,10 +32,9 @@ namespace WineFermentationPrediction
         protected void LearningRateChanged(object sender, EventArgs e)
         {
             RadioButton rb = (RadioButton)sender;
-            string strName = rb.ID;
             // The value is parsed from the ID the same way as the hidden layer size, so it is
             // always a whole number taken from the ID.
-            int value = Convert.ToInt32(strName.Substring(2));
+            int value = Convert.ToInt32(rb.ID.Substring(2));
             if (rb.Checked)
             {
                 Globals.LearningRate = value;
@@ -470,9 +468,8 @@ namespace WineFermentationPrediction
         protected void DataSetChanged(object sender, EventArgs e)
         {
             CheckBox cb = (CheckBox)sender;
-            string strName = cb.ID;
             // Unknown IDs change no flag, but the configuration is still rechecked below.
-            switch (strName)
+            switch (cb.ID)
             {
                 case "CbDataSet1":
                     {
@@ -605,7 +602,6 @@ namespace WineFermentationPrediction
 
         protected void ChangeChartType(object sender, EventArgs e)
         {
-            DropDownList ddl = (DropDownList)sender;
             // The points are reloaded from Results.xlsx before the new chart type is applied. Each
             // call also adds four more legends.
             GetChartData("Results.xlsx");
