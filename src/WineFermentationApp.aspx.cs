@@ -389,22 +389,22 @@ namespace WineFermentationPrediction
             Series expectedAlcohol = Chart1.Series["Expected Alcohol Concentration"];
             Series predictedSubstrate = Chart2.Series["Predicted Substrate Concentration"];
             Series expectedSubstrate = Chart2.Series["Expected Substrate Concentration"];
-            Legend legend = new Legend("Predicted Alcohol Concentration");
-            legend.Docking = Docking.Top;
-            legend.Font = fontLegend;
-            Chart1.Legends.Add(legend);
-            Legend legend2 = new Legend("Expected Alcohol Concentration");
-            legend2.Docking = Docking.Top;
-            legend2.Font = fontLegend;
-            Chart1.Legends.Add(legend2);
-            Legend legend3 = new Legend("Predicted Substrate Concentration");
-            legend3.Docking = Docking.Top;
-            legend3.Font = fontLegend;
-            Chart2.Legends.Add(legend3);
-            Legend legend4 = new Legend("Expected Substrate Concentration");
-            legend4.Docking = Docking.Top;
-            legend4.Font = fontLegend;
-            Chart2.Legends.Add(legend4);
+            Legend predictedAlcoholLegend = new Legend("Predicted Alcohol Concentration");
+            predictedAlcoholLegend.Docking = Docking.Top;
+            predictedAlcoholLegend.Font = fontLegend;
+            Chart1.Legends.Add(predictedAlcoholLegend);
+            Legend expectedAlcoholLegend = new Legend("Expected Alcohol Concentration");
+            expectedAlcoholLegend.Docking = Docking.Top;
+            expectedAlcoholLegend.Font = fontLegend;
+            Chart1.Legends.Add(expectedAlcoholLegend);
+            Legend predictedSubstrateLegend = new Legend("Predicted Substrate Concentration");
+            predictedSubstrateLegend.Docking = Docking.Top;
+            predictedSubstrateLegend.Font = fontLegend;
+            Chart2.Legends.Add(predictedSubstrateLegend);
+            Legend expectedSubstrateLegend = new Legend("Expected Substrate Concentration");
+            expectedSubstrateLegend.Docking = Docking.Top;
+            expectedSubstrateLegend.Font = fontLegend;
+            Chart2.Legends.Add(expectedSubstrateLegend);
             // The charts are enabled before the data is loaded.
             Chart1.Enabled = Chart2.Enabled = true;
             using (ExcelPackage package = new ExcelPackage(existingFile))
